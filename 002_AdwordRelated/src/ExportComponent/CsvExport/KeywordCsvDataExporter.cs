@@ -1,0 +1,44 @@
+using System.Windows.Forms;
+using AdwordRelated.Common.Data;
+using CsvHelper;
+
+namespace AdwordRelated.ExportComponent.CsvExport
+{
+    internal class KeywordCsvDataExporter : CsvDataExporter
+    {
+        /// <inheritdoc />
+        public override string Title{
+            get { return "关键词序列"; }
+        }
+
+        /// <inheritdoc />
+        protected override string GetDefaultFileName()
+        {
+            return "Keyword.csv";
+        }
+
+        /// <inheritdoc />
+        protected override int WriterCsvData(CsvWriter csvWriter, StoreItemData itemData)
+        {
+            // Only keywords that pass the filter get a row. The return value is the number of rows
+            // written, 0 or 1.
+            var keyWord = itemData.Keyword;
+            var needExported = KeyWordNeedExported(keyWord, true);
+            if (needExported)
+            {
+                csvWriter.WriteField(keyWord);
+                csvWriter.NextRecord();
+                return 1;
+            }
+
+            return 0;
+        }
+
+        /// <inheritdoc />
+        protected override void WriterCsvHeader(CsvWriter csvWriter)
+        {
+            csvWriter.WriteField("Keyword");
+            csvWriter.NextRecord();
+        }
+    }
+}
