@@ -1,0 +1,12 @@
+namespace AdwordRelated.Common.Data
+{
+    /// <summary>
+    /// Key/value settings.
+    /// </summary>
+    public interface IConfig
+    {
+        string GetValue(string key, string defaultValue);
+
+        void SetValue(string key, string value);
+    }
+}
