@@ -117,7 +117,7 @@ namespace X.CommLib.Threader
         /// <summary>Runs the action on the control's thread and waits for it.</summary>
         public static void Invoke(this Control control, Action action)
         {
-            if (control.InvokeRequired)
+            if (control.IsHandleCreated && control.InvokeRequired)
             {
                 control.Invoke(action);
             }

@@ -134,7 +134,7 @@ namespace X.CommLib.DbTools
         /// <summary>SQLite tables get an autoincrement row id; their own key stays unique.</summary>
         protected override string GetKeyDefinition(string[] primaryKeys)
         {
-            return string.Format("\"Id\" INTEGER PRIMARY KEY AUTOINCREMENT, UNIQUE ({0})", string.Join(", ", primaryKeys.Select(FormatColumnName)));
+            return string.Format("\"RowId\" INTEGER PRIMARY KEY AUTOINCREMENT, UNIQUE ({0})", string.Join(", ", primaryKeys.Select(FormatColumnName)));
         }
 
         protected override string GetColumnNamesCommand()

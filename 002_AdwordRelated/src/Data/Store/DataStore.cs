@@ -144,6 +144,49 @@ namespace AdwordRelated.Data.Store
                     connection.Execute(cammand, ideaDatas, transaction),
                 false);
         }
+        /// <summary>
+        /// Writes the ideas as exportable items (IsCompeted=1) under the given language. A keyword
+        /// already stored for that language is left as it is.
+        /// </summary>
+        public int AddStoreItemDatas(TargetingIdeaData[] ideaDatas, string language)
+        {
+            const string cammand =
+@"INSERT OR IGNORE INTO " + TabNameStoreItemData + @"
+           (Keyword
+           ,Language
+           ,OriginWord
+           ,CategoriesString
+           ,AverageSearches
+           ,Money
+           ,Competition
+           ,IsCompeted
+           ,AddTime)
+     VALUES
+           (@Keyword
+           ,@Language
+           ,@OriginWord
+           ,@CategoriesString
+           ,@AverageSearches
+           ,@Money
+           ,@Competition
+           ,1
+           ,@AddTime)";
+            var items = ideaDatas.Select(idea => new
+            {
+                idea.Keyword,
+                Language = language,
+                idea.OriginWord,
+                CategoriesString = string.Join(",", idea.Categories ?? new int[0]),
+                idea.AverageSearches,
+                idea.Money,
+                idea.Competition,
+                idea.AddTime
+            });
+            return ExecuteConnection(
+                (connection, transaction) =>
+                    connection.Execute(cammand, items, transaction),
+                false);
+        }
         public void Clear()
         {
             this.CleanTables(TabNameTargetingIdeaData, TabNameStoreItemData);
@@ -157,10 +200,12 @@ namespace AdwordRelated.Data.Store
             {
                 dbTool.CreateDataColumn("Keyword", typeof(string), string.Empty, false),
                 dbTool.CreateDataColumn("Language", typeof(string), string.Empty, false),
-                dbTool.CreateDataColumn("Category", typeof(string), string.Empty, false),
-                dbTool.CreateDataColumn("AvgMonthlySearches", typeof(long)),
-                dbTool.CreateDataColumn("Competition", typeof(long)),
-                dbTool.CreateDataColumn("SearchesRelatedToECategs", typeof(double)),
+                dbTool.CreateDataColumn("OriginWord", typeof(string)),
+                dbTool.CreateDataColumn("CategoriesString", typeof(string), string.Empty, false),
+                dbTool.CreateDataColumn("AverageSearches", typeof(long)),
+                dbTool.CreateDataColumn("Money", typeof(long)),
+                dbTool.CreateDataColumn("Competition", typeof(double)),
+                dbTool.CreateDataColumn("IsCompeted", typeof(bool)),
                 dbTool.CreateDataColumn("AddTime", typeof(DateTime)),
             };
             // The key is Keyword+Language, so the same keyword in different languages is stored as
@@ -178,6 +223,9 @@ namespace AdwordRelated.Data.Store
             {
                 dbTool.CreateDataColumn("Keyword", typeof(string), string.Empty, false),
                 dbTool.CreateDataColumn("SrcCategory", typeof(int)),
+                dbTool.CreateDataColumn("AvgMonthlySearches", typeof(long)),
+                dbTool.CreateDataColumn("Competition", typeof(double)),
+                dbTool.CreateDataColumn("AddTime", typeof(DateTime)),
             };
             var pk = new[] { "Keyword", "SrcCategory" };
             dbTool.CreateOrUpdateTable(connection, tabName, columns, pk, transaction);

@@ -124,7 +124,7 @@ namespace AdwordRelated.ExportComponent.FileExport
             {
                 return string.Empty;
             }
-            var ret = Regex.Match(saveFileFilter, @"(?<=\*\.)\S+")
+            var ret = Regex.Match(saveFileFilter, @"(?<=\*\.)\w+")
                            .Groups["0"];
             if (!ret.Success)
             {

@@ -5,7 +5,7 @@ using System.Runtime.CompilerServices;
 using System.Windows.Forms;
 using AdwordRelated.Common.Data;
 using AdwordRelated.Common.ExportComponent;
-using MySql.Data.MySqlClient;
+using MySqlConnector;
 using X.CommLib.DbTools;
 using CsvHelper;
 using X.CommLib.Miscellaneous;

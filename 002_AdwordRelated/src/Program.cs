@@ -1,0 +1,19 @@
+using System;
+using System.Windows.Forms;
+
+namespace AdwordRelated
+{
+    internal static class Program
+    {
+        /// <summary>
+        ///     程序入口
+        /// </summary>
+        [STAThread]
+        private static void Main()
+        {
+            Application.EnableVisualStyles();
+            Application.SetCompatibleTextRenderingDefault(false);
+            Application.Run(new MainForm());
+        }
+    }
+}
