@@ -25,11 +25,11 @@ namespace AdwordRelated.Tests.Program
         public DataStore DataStore { get; }
 
         /// <summary>Runs the main screen's search over the words, as its Start button does.</summary>
-        public void Run(int? categoryId, params string[] words)
+        public void Run(int? categoryId, int languageId, params string[] words)
         {
             using (var control = new MainControl { RunConfig = RunConfig, DataStore = DataStore })
             {
-                control.RunSearch(words, new MainControl.SearchSettings { CategoryId = categoryId, LanguageIds = new[] { 1000 }, LocationIds = new[] { 2840 }, IncludeWords = new string[0], ExcludeWords = new string[0] });
+                control.RunSearch(words, new MainControl.SearchSettings { CategoryId = categoryId, LanguageIds = new[] { languageId }, LocationIds = new[] { 2840 }, IncludeWords = new string[0], ExcludeWords = new string[0] });
             }
         }
 

@@ -25,7 +25,7 @@ namespace AdwordRelated.Tests.Program
         {
             using (var fixture = new Fixture())
             {
-                fixture.Run(10002, "boots", "wedding dress");
+                fixture.Run(10002, 1000, "boots", "wedding dress");
                 Assert.True(fixture.DataStore.WorkItemIsFinished("boots", 10002));
                 Assert.True(fixture.DataStore.WorkItemIsFinished("wedding dress", 10002));
                 Assert.False(fixture.DataStore.WorkItemIsFinished("boots", 10003));
@@ -37,7 +37,7 @@ namespace AdwordRelated.Tests.Program
                 Assert.All(items, item => Assert.Equal(new[] { 10002 }, item.Categories));
                 Assert.Equal(items.Count + 2, Count(fixture, "SELECT COUNT(*) FROM TargetingIdeaData WHERE SrcCategory=10002"));
 
-                fixture.Run(10002, "boots", "wedding dress");
+                fixture.Run(10002, 1000, "boots", "wedding dress");
                 Assert.Equal(items.Count, Count(fixture, "SELECT COUNT(*) FROM StoreItemData"));
                 Assert.True(fixture.DataStore.HasData);
                 fixture.DataStore.Clear();

@@ -71,13 +71,19 @@ namespace AdwordRelated.Common.ExportComponent
             var report = new Report();
             var minId = store.GetStoreItemMinId() ?? 0;
             var maxId = store.GetStoreItemMaxId() ?? 0;
+            var percent = -1;
             BeginExport();
             store.EnumStoreItemDatas(itemData =>
             {
                 report.Amount++;
                 report.Count += Export(itemData);
-                var progress = maxId > minId ? 1.0 * (itemData.RowId - minId) / (maxId - minId) : 1;
-                SendProgressChangedEvent(Math.Min(1, progress));
+                // A progress event is sent only when the whole percentage changes.
+                var progress = Math.Min(1, maxId > minId ? 1.0 * (itemData.RowId - minId) / (maxId - minId) : 1);
+                if (percent != (int)(100 * progress))
+                {
+                    percent = (int)(100 * progress);
+                    SendProgressChangedEvent(progress);
+                }
             });
             report = EndExport(report);
             SendProgressChangedEvent(1);
