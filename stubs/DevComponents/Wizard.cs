@@ -83,17 +83,17 @@ namespace DevComponents.DotNetBar
         private readonly Label descriptionLabel = new Label { Dock = DockStyle.Top, Height = 22 };
         private readonly PictureBox headerPicture = new PictureBox { Dock = DockStyle.Right, Width = 60, SizeMode = PictureBoxSizeMode.Zoom };
         private readonly Panel pageHost = new Panel { Dock = DockStyle.Fill };
-        private readonly Button backButton = new Button { Width = 80 };
-        private readonly Button nextButton = new Button { Width = 80 };
-        private readonly Button finishButton = new Button { Width = 80 };
-        private readonly Button cancelButton = new Button { Width = 80 };
+        private readonly Button backButton = new Button { Width = 90, Height = 30 };
+        private readonly Button nextButton = new Button { Width = 90, Height = 30 };
+        private readonly Button finishButton = new Button { Width = 90, Height = 30 };
+        private readonly Button cancelButton = new Button { Width = 90, Height = 30 };
         private WizardPage currentPage;
 
         public Wizard()
         {
             var header = new Panel { Dock = DockStyle.Top, Height = 60, BackColor = Color.White, Padding = new Padding(8) };
             header.Controls.AddRange(new Control[] { descriptionLabel, titleLabel, headerPicture });
-            var footer = new FlowLayoutPanel { Dock = DockStyle.Bottom, Height = 40, FlowDirection = FlowDirection.RightToLeft, Padding = new Padding(4) };
+            var footer = new FlowLayoutPanel { Dock = DockStyle.Bottom, Height = 44, FlowDirection = FlowDirection.RightToLeft, Padding = new Padding(4) };
             footer.Controls.AddRange(new Control[] { cancelButton, finishButton, nextButton, backButton });
             Controls.AddRange(new Control[] { pageHost, footer, header });
             backButton.Click += (sender, e) => NavigateBack();
