@@ -32,7 +32,6 @@ namespace AdwordRelated
             categoryComboBox.Items.AddRange(ProductsServicesDictionary.GetDictionary().GetRootItems()
                 .SelectMany(item => new[] { item }.Concat(AllSubItems(item)))
                 .OrderBy(item => item.Path)
-                .Select(item => new ListBoxItem { Text = item.Path, Tag = item.Id })
                 .ToArray<object>());
             categoryComboBox.SelectedIndex = 0;
             foreach (var language in LanguageDirectionary.GetDirectionary().Items.OrderBy(item => item.Name))
@@ -93,7 +92,7 @@ namespace AdwordRelated
             }
             var settings = new SearchSettings
             {
-                CategoryId = (categoryComboBox.SelectedItem as ListBoxItem)?.Tag as int?,
+                CategoryId = (categoryComboBox.SelectedItem as ProductsServicesDictionary.Item)?.Id,
                 LanguageIds = languageListView.CheckedItems.Cast<ListViewItem>().Select(item => (int)item.Tag).ToArray(),
                 LocationIds = locationControl.LocationIds,
                 IncludeWords = SplitWords(includeTextBoxX.Text),
@@ -107,7 +106,7 @@ namespace AdwordRelated
         /// <summary>
         ///     逐个原词搜索，每页新出现的关键词写入存储；已完成的原词跳过
         /// </summary>
-        internal void RunSearch(string[] originWords, SearchSettings settings)
+        private void RunSearch(string[] originWords, SearchSettings settings)
         {
             try
             {
@@ -182,7 +181,7 @@ namespace AdwordRelated
             }
         }
 
-        internal class SearchSettings
+        private class SearchSettings
         {
             public int? CategoryId { get; set; }
             public int[] LanguageIds { get; set; }
@@ -195,7 +194,7 @@ namespace AdwordRelated
         private void InitializeComponent()
         {
             originWordsTextBoxX = new TextBoxX { Multiline = true, ScrollBars = ScrollBars.Vertical, Location = new Point(12, 32), Size = new Size(260, 300), Anchor = AnchorStyles.Top | AnchorStyles.Left };
-            categoryComboBox = new ComboBox { DropDownStyle = ComboBoxStyle.DropDownList, Location = new Point(380, 8), Size = new Size(480, 23), Anchor = AnchorStyles.Top | AnchorStyles.Left | AnchorStyles.Right };
+            categoryComboBox = new ComboBox { DropDownStyle = ComboBoxStyle.DropDownList, DisplayMember = "Path", Location = new Point(380, 8), Size = new Size(480, 23), Anchor = AnchorStyles.Top | AnchorStyles.Left | AnchorStyles.Right };
             languageListView = new ListView { View = View.List, CheckBoxes = true, Location = new Point(380, 38), Size = new Size(480, 110), Anchor = AnchorStyles.Top | AnchorStyles.Left | AnchorStyles.Right, SmallImageList = new ImageList { ImageSize = new Size(20, 14) } };
             locationControl = new LocationControl { Location = new Point(380, 155), Size = new Size(400, 90), Anchor = AnchorStyles.Top | AnchorStyles.Left | AnchorStyles.Right };
             locationButtonX = new ButtonX { Text = "选 择", Location = new Point(785, 155), Size = new Size(75, 25), Anchor = AnchorStyles.Top | AnchorStyles.Right };
