@@ -9,17 +9,17 @@ namespace DevComponents.DotNetBar
     using System.Linq;
     using System.Windows.Forms;
 
-    public enum eShortcut { None, F1, CtrlA, CtrlC, CtrlV, CtrlX, CtrlY, CtrlZ, Del, Ins }
-    public enum eDockSide { None, Left, Right, Top, Bottom, Document }
-    public enum eDotNetBarStyle { OfficeXP, Office2003, Office2007, Office2010, Metro, StyleManagerControlled }
+    public enum eShortcut { F1, CtrlA, CtrlC, CtrlV, CtrlX, CtrlY, CtrlZ, Del, Ins }
+    public enum eDockSide { Top }
+    public enum eDotNetBarStyle { Office2010, StyleManagerControlled }
     public enum eGrabHandleStyle { None, Office2003 }
-    public enum eBarType { Toolbar, MenuBar, StatusBar }
-    public enum eStyle { Office2010Blue, Metro }
-    public enum eCornerType { Inherit, Square, Rounded }
-    public enum eStyleBorderType { None, Solid, Etched }
-    public enum eStyleTextAlignment { Near, Center, Far }
-    public enum eColorSchemePart { None, PanelText }
-    public enum eButtonColor { None, Office2007WithBackground }
+    public enum eBarType { Toolbar, StatusBar }
+    public enum eStyle { Metro }
+    public enum eCornerType { Square }
+    public enum eStyleBorderType { None, Etched }
+    public enum eStyleTextAlignment { Center }
+    public enum eColorSchemePart { PanelText }
+    public enum eButtonColor { Office2007WithBackground }
     public enum eCheckBoxStyle { CheckBox, RadioButton }
     public enum eWizardButtonState { Auto, True, False }
 

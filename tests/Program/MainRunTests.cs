@@ -1,13 +1,13 @@
 namespace AdwordRelated.Tests.Program
 {
     using System.Collections.Generic;
-    using System.Data.SQLite;
     using System.Linq;
     using System.Windows.Forms;
     using AdwordRelated.Common.Data;
     using AdwordRelated.Data.Locations;
     using Dapper;
     using DevComponents.DotNetBar;
+    using DevComponents.DotNetBar.Controls;
     using Xunit;
 
     public class MainRunTests
@@ -50,11 +50,21 @@ namespace AdwordRelated.Tests.Program
         {
             using (var fixture = new Fixture())
             {
-                fixture.RunConfig.Save();
+                using (var options = new AdwordRelated.OptionsForm())
+                {
+                    options.Shown += (sender, e) =>
+                    {
+                        options.Controls.OfType<TextBoxX>().First().Text = "token-2";
+                        options.Controls.OfType<ButtonX>().Single(button => button.Text == "登 录").PerformClick();
+                        options.Controls.OfType<ButtonX>().Single(button => button.Text == "确 定").PerformClick();
+                    };
+                    options.SetConfig(null, fixture.RunConfig);
+                }
                 fixture.RunConfig.SetValue("KeywordCsvDataExporter.SaveFilePath", "/tmp/k.csv");
                 var read = new AppConfig(fixture.Directory).CreateRunConfig();
-                Assert.Equal("token", read.DeveloperToken);
-                Assert.Equal("refresh", read.RefreshToken);
+                Assert.Equal("token-2", read.DeveloperToken);
+                Assert.Equal("client", read.ClientId);
+                Assert.StartsWith("1/", read.RefreshToken);
                 Assert.Equal("/tmp/k.csv", read.GetValue("KeywordCsvDataExporter.SaveFilePath", null));
                 Assert.Equal("none", read.GetValue("missing", "none"));
             }
