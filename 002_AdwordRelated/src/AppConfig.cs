@@ -1,7 +1,6 @@
 using System;
 using System.IO;
 using AdwordRelated.Data.Store;
-using X.CommLib.Logs;
 
 namespace AdwordRelated
 {
@@ -15,7 +14,6 @@ namespace AdwordRelated
         internal AppConfig(string baseDirectory)
         {
             this.baseDirectory = baseDirectory;
-            LogHelper.LogDirectory = LogDirectory;
         }
 
         public static AppConfig Config { get; } = new AppConfig(Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData), "AdwordRelated"));

@@ -87,6 +87,7 @@ namespace AdwordRelated
             // The configuration is read once. The run config and data store stay fixed for the
             // form's lifetime and are handed to mainControl at load.
             var config = AppConfig.Config;
+            LogHelper.LogDirectory = config.LogDirectory;
             runConfig = config.CreateRunConfig();
             dataStore = config.CrateDataStroe();
         }

@@ -82,14 +82,14 @@ namespace AdwordRelated.Tests.Program
         }
 
         [Fact]
-        public void BlankSavePathIsRefusedAndTheDefaultHasOneExtension()
+        public void BlankSavePathIsRefusedAndTheDefaultFileIsKeywordCsv()
         {
             using (var fixture = new Fixture())
             {
                 var exporter = new KeywordCsvDataExporter { Config = fixture.RunConfig };
                 exporter.Init();
                 var box = exporter.Control.Controls.OfType<TextBoxX>().Single();
-                Assert.EndsWith("Keyword.csv.csv", box.Text);
+                Assert.Equal("Keyword.csv", Path.GetFileName(box.Text));
                 box.Text = "  ";
                 Assert.Throws<FileNotFoundException>(() => exporter.SaveConfig());
                 Assert.Null(fixture.RunConfig.GetValue("KeywordCsvDataExporter.SaveFilePath", null));

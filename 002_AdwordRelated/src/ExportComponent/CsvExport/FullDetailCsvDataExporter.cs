@@ -18,7 +18,7 @@ namespace AdwordRelated.ExportComponent.CsvExport
         /// <inheritdoc />
         protected override string GetDefaultFileName()
         {
-            return "adwordsDetails.csv";
+            return "adwordsDetails";
         }
 
         /// <inheritdoc />

@@ -14,7 +14,7 @@ namespace AdwordRelated.ExportComponent.CsvExport
         /// <inheritdoc />
         protected override string GetDefaultFileName()
         {
-            return "dataview.csv";
+            return "dataview";
         }
 
         /// <inheritdoc />
