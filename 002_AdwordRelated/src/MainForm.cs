@@ -144,7 +144,7 @@ namespace AdwordRelated
             mainControl.RunConfig = runConfig;
             mainControl.DataStore = dataStore;
 
-            SendLog("\r\n系统检测中.../n初始化程序...", null);
+            SendLog("\r\n系统检测中...\n初始化程序...", null);
             // 检查 123Shop 是否已登录，若未登录，将自动登录。
             LoginForm.Shop123Login(productName, this, OnLogginEvent);
             licButtonItem.Visible = false;

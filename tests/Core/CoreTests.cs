@@ -28,9 +28,9 @@ namespace AdwordRelated.Tests.Core
                 searcher.Keyword = "real wedding";
                 searcher.OnProgressChangedEvent += (sender, e) => progress.Add(e.ProgressPercentage);
                 var pages = new List<AdwordRelated.Common.Data.TargetingIdeaData[]>();
-                while (searcher.MoveNext())
+                foreach (var page in searcher)
                 {
-                    pages.Add(searcher.Current);
+                    pages.Add(page);
                 }
 
                 Assert.Equal(new[] { 100, 100, 75 }, pages.Select(page => page.Length));

@@ -113,7 +113,7 @@ namespace AdwordRelated.Tests.Program
                 Assert.Equal(827, report.Count);
                 var copy = new AdwordRelated.Data.Store.DataStore { DataBaseFile = path };
                 var keywords = 0;
-                Assert.Equal(0, copy.EnumStoreItemDatas(item => keywords++));
+                Assert.Equal(827, copy.EnumStoreItemDatas(item => keywords++, 100));
                 Assert.Equal(827, keywords);
             }
         }
@@ -159,13 +159,31 @@ namespace AdwordRelated.Tests.Program
         }
 
         [Fact]
-        public void MysqlExportToAWrongPortFails()
+        public void MysqlExportToAWrongPortFailsAndKeepsTheUnsentBatch()
         {
             using (var fixture = CreateFilledStore())
+            using (var empty = new Fixture())
             {
-                var settings = MysqlSettings("kw_wrong");
-                settings.Port = "1";
-                Assert.Throws<MySqlException>(() => ExportToMysql(fixture, new MysqlDataExporter(), settings));
+                var settings = MysqlSettings("kw_" + Guid.NewGuid().ToString("N").Substring(0, 8));
+                var wrong = MysqlSettings(settings.DataTable);
+                wrong.Port = "1";
+                Assert.Throws<MySqlException>(() => ExportToMysql(fixture, new MysqlDataExporter(), wrong));
+
+                // The server is lost once the table is made, so the batch of the 500th keyword fails.
+                var exporter = new MysqlDataExporter();
+                exporter.OnProgressChangedEvent += (sender, e) =>
+                {
+                    ((MysqlConfigControl)exporter.Control).Init(wrong);
+                    exporter.SaveConfig();
+                };
+                Assert.Throws<MySqlException>(() => ExportToMysql(fixture, exporter, settings));
+                ((MysqlConfigControl)exporter.Control).Init(settings);
+                exporter.SaveConfig();
+                Assert.Equal(500, exporter.ImportData(empty.DataStore).Count);
+                using (var connection = new MySqlConnection(string.Format("Server={0};Port={1};Database={2};User ID=root", settings.Server, settings.Port, settings.DataBase)))
+                {
+                    connection.Execute("DROP TABLE " + settings.DataTable);
+                }
             }
         }
 

@@ -55,9 +55,11 @@ namespace AdwordRelated.Core.API {
         public int? CategoryId { get; set; }
 
         public IEnumerator<TargetingIdeaData[]> GetEnumerator() {
-            // The searcher is its own enumerator, so every foreach shares one paging position.
-            // GetEnumerator does not rewind; call Reset to start over.
-            return this;
+            // Every foreach runs on the searcher's own paging position. GetEnumerator does not
+            // rewind; call Reset to start over. The foreach disposes only this iterator, so the
+            // searcher keeps its service until it is disposed itself.
+            while (MoveNext())
+                yield return Current;
         }
 
         IEnumerator IEnumerable.GetEnumerator() {

@@ -79,18 +79,19 @@ namespace AdwordRelated.Data.Locations
 
         public void UpdateLocations()
         {
-            LocationForm form = new LocationForm()
+            using (LocationForm form = new LocationForm()
             {
                 SelectedLocationIds = LocationIds
-            };
-
-            // Cancelling leaves the current selection untouched and raises no change event.
-            if (form.ShowDialog(this) != DialogResult.OK)
+            })
             {
-                return;
-            }
+                // Cancelling leaves the current selection untouched and raises no change event.
+                if (form.ShowDialog(this) != DialogResult.OK)
+                {
+                    return;
+                }
 
-            LocationIds = form.SelectedLocationIds;
+                LocationIds = form.SelectedLocationIds;
+            }
         }
 
     }

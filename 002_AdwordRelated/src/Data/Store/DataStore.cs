@@ -69,6 +69,7 @@ namespace AdwordRelated.Data.Store
                         lastRowId = storeItem.RowId;
                         enumFunc(storeItem);
                         returnCount++;
+                        count++;
                     }
                     return returnCount;
                 }

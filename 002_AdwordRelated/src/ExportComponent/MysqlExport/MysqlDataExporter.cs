@@ -137,10 +137,10 @@ namespace AdwordRelated.ExportComponent.MysqlExport
             if (!immediately && itemDataBuffer.Count < threshold)
                 return;
 
-            // The buffer is copied and cleared before the round trip. On failure the batch is put
-            // back, so a later commit sends it again along with newer items.
+            // The buffer is copied now and cleared once the connection and its transaction are
+            // open. If the connection fails the batch stays, and if the insert fails it is put back,
+            // so a later commit sends it again along with newer items.
             var buffer = itemDataBuffer.ToArray();
-            itemDataBuffer.Clear();
 
             var dbTool = CreateDbTools();
             var exportConfig = SqlConfig;
@@ -156,6 +156,7 @@ namespace AdwordRelated.ExportComponent.MysqlExport
 
                 try
                 {
+                    itemDataBuffer.Clear();
                     var insertCount = InsertDataToServer(buffer, tableName, connection, transaction);
                     this.insertCount += insertCount;
                     transaction.Commit();
