@@ -27,7 +27,7 @@ namespace AdwordRelated
             return RunConfig.Load(Path.Combine(DataDirectory, "config.json"));
         }
 
-        public DataStore CrateDataStroe()
+        public DataStore CreateDataStore()
         {
             return new DataStore { DataBaseFile = Path.Combine(DataDirectory, "data.db") };
         }

@@ -89,7 +89,7 @@ namespace AdwordRelated
             var config = AppConfig.Config;
             LogHelper.LogDirectory = config.LogDirectory;
             runConfig = config.CreateRunConfig();
-            dataStore = config.CrateDataStroe();
+            dataStore = config.CreateDataStore();
         }
 
         /// <summary>

@@ -23,7 +23,7 @@ namespace AdwordRelated.Tests.Program
             RunConfig.ClientId = "client";
             RunConfig.ClientSecret = "secret";
             RunConfig.RefreshToken = "refresh";
-            DataStore = Config.CrateDataStroe();
+            DataStore = Config.CreateDataStore();
         }
 
         public string Directory { get; }

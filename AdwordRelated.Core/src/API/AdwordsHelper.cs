@@ -51,7 +51,7 @@ namespace AdwordRelated.Core.API
         /// Builds a fresh user, then sets its credentials before delegating, so the overload above
         /// sees them.
         /// </summary>
-        public static TargetingIdeaService CreateTargetingIdeaService(string develperToken, string clientId, string clientSecret, string refreshToken)
+        public static TargetingIdeaService CreateTargetingIdeaService(string developerToken, string clientId, string clientSecret, string refreshToken)
         {
             var user = new AdWordsUser();
             var config = user.Config as AdWordsAppConfig;
@@ -60,7 +60,7 @@ namespace AdwordRelated.Core.API
                 throw new System.NotSupportedException("打开设置失败");
             }
 
-            config.DeveloperToken = develperToken;
+            config.DeveloperToken = developerToken;
             config.OAuth2ClientId = clientId;
             config.OAuth2ClientSecret = clientSecret;
             config.OAuth2RefreshToken = refreshToken;

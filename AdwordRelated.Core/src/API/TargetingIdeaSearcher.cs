@@ -22,7 +22,7 @@ namespace AdwordRelated.Core.API {
 
         public TargetingIdeaSearcher(TargetingIdeaService service) {
             ideaService = service;
-            ideaSelector = CreateDefaultSelect();
+            ideaSelector = CreateDefaultSelector();
         }
 
         public int TotalNumber { get; private set; }
@@ -112,7 +112,7 @@ namespace AdwordRelated.Core.API {
             get { return Current; }
         }
 
-        private TargetingIdeaSelector CreateDefaultSelect() {
+        private TargetingIdeaSelector CreateDefaultSelector() {
             var keywordAttrs = new[] {
                     KeywordAttributeType.KEYWORD_TEXT,
                     KeywordAttributeType.SEARCH_VOLUME,
@@ -176,14 +176,14 @@ namespace AdwordRelated.Core.API {
                         case KeywordAttributeType.AVERAGE_CPC: {
                             var val = data.value as MoneyAttribute;
                             if (val == null) continue;
-                            var mony = val.value;
-                            if (mony == null) continue;
+                            var money = val.value;
+                            if (money == null) continue;
                             // AdWords money is in micros, so 1,000,000 equals one currency unit.
-                            item.Money = mony.microAmount;
+                            item.Money = money.microAmount;
                         }
                             break;
                         // This key is handled, but it is not among the attribute types
-                        // CreateDefaultSelect requests.
+                        // CreateDefaultSelector requests.
                         case KeywordAttributeType.EXTRACTED_FROM_WEBPAGE: {
                             var val = data.value as WebpageDescriptorAttribute;
                             if (val != null) {
@@ -249,17 +249,17 @@ namespace AdwordRelated.Core.API {
             // Writes the normalised page size back so the request never carries a non-positive
             // count.
             selector.paging.numberResults = PageSize;
-            var paramaters = new List<SearchParameter>();
+            var parameters = new List<SearchParameter>();
             var keyword = Keyword;
             // Keyword is required. Null or empty throws on the first MoveNext, not when the
             // property is set.
             if (string.IsNullOrEmpty(keyword)) throw new ArgumentException("没有指定搜索关键词");
-            paramaters.Add(new RelatedToQuerySearchParameter { queries = new[] { keyword } });
+            parameters.Add(new RelatedToQuerySearchParameter { queries = new[] { keyword } });
 
             var categoryId = CategoryId;
             if (categoryId.HasValue) {
                 var catParam = new CategoryProductsAndServicesSearchParameter() { categoryId = categoryId.Value };
-                paramaters.Add(catParam);
+                parameters.Add(catParam);
             }
 
             var languageIds = LanguageIds;
@@ -267,15 +267,15 @@ namespace AdwordRelated.Core.API {
                 var languageParam = new LanguageSearchParameter() {
                     languages = Array.ConvertAll(languageIds, id => new Language() { id = id })
                 };
-                paramaters.Add(languageParam);
+                parameters.Add(languageParam);
             }
 
-            var LocationIds = this.LocationIds;
-            if (LocationIds != null && LocationIds.Length > 0) {
-                var locaParam = new LocationSearchParameter() {
-                    locations = Array.ConvertAll(LocationIds, id => new Location() { id = id })
+            var locationIds = LocationIds;
+            if (locationIds != null && locationIds.Length > 0) {
+                var locationParam = new LocationSearchParameter() {
+                    locations = Array.ConvertAll(locationIds, id => new Location() { id = id })
                 };
-                paramaters.Add(locaParam);
+                parameters.Add(locationParam);
             }
 
             var includeWords = IncludeWords;
@@ -288,13 +288,13 @@ namespace AdwordRelated.Core.API {
                     included = includeWords ?? new string[0],
                     excluded = excludeWords ?? new string[0]
                 };
-                paramaters.Add(ideaParam);
+                parameters.Add(ideaParam);
             }
             if (IncludeAdultContent) {
                 var contentParam = new IncludeAdultContentSearchParameter();
-                paramaters.Add(contentParam);
+                parameters.Add(contentParam);
             }
-            selector.searchParameters = paramaters.ToArray();
+            selector.searchParameters = parameters.ToArray();
         }
     }
 }

@@ -16,7 +16,7 @@ namespace AdwordRelated.Core.Data.Locations
     public class LocationDictionary
     {
         private static readonly LocationDictionary Dictionary;
-        private readonly IDictionary<int, Item> itemdDictionary;
+        private readonly IDictionary<int, Item> itemDictionary;
 
         static LocationDictionary()
         {
@@ -26,14 +26,14 @@ namespace AdwordRelated.Core.Data.Locations
 
         private LocationDictionary()
         {
-            this.itemdDictionary = LoadItemDictionary();
+            this.itemDictionary = LoadItemDictionary();
         }
 
         public Item FindItem(int findId)
         {
             Item item;
             // Returns null for an unknown id.
-            this.itemdDictionary.TryGetValue(findId, out item);
+            this.itemDictionary.TryGetValue(findId, out item);
             return item;
         }
 
@@ -66,7 +66,7 @@ namespace AdwordRelated.Core.Data.Locations
                 matchTargetType = (item) => targetType == item.TargetType;
             }
 
-            var result = (from item in this.itemdDictionary.Values
+            var result = (from item in this.itemDictionary.Values
                           where matchFilter(item) && matchCountryCode(item) && matchTargetType(item)
                           select item.CriteriaID)
                           .ToArray();
@@ -75,7 +75,7 @@ namespace AdwordRelated.Core.Data.Locations
 
         public string[] GetCountryCodes()
         {
-            string[] codes = (from item in this.itemdDictionary.Values
+            string[] codes = (from item in this.itemDictionary.Values
                               group item by item.CountryCode into g
                               select g.Key)
                               .ToArray();
@@ -93,7 +93,7 @@ namespace AdwordRelated.Core.Data.Locations
         {
             // Distinct values in dictionary enumeration order. Unlike GetCountryCodes, the result
             // is not sorted.
-            return (from item in this.itemdDictionary.Values
+            return (from item in this.itemDictionary.Values
                           group item by item.TargetType into g
                           select g.Key)
                           .ToArray();
@@ -122,7 +122,7 @@ namespace AdwordRelated.Core.Data.Locations
             using (var csv = new CsvReader(streamReader))
             {
                 // An empty parent id becomes null. A non-numeric one throws FormatException.
-                Func<string, int?> ParenId = (parentId) => !string.IsNullOrEmpty(parentId) ? int.Parse(parentId) as int? : null;
+                Func<string, int?> parseParentId = (parentId) => !string.IsNullOrEmpty(parentId) ? int.Parse(parentId) as int? : null;
                 while (csv.Read())
                 {
                     if (csv.GetField<string>(6) != "Active")
@@ -137,7 +137,7 @@ namespace AdwordRelated.Core.Data.Locations
                         CriteriaID = csv.GetField<int>(0),
                         Name = csv.GetField<string>(1),
                         CanonicalName =  csv.GetField<string>(2),
-                        ParentId = ParenId(csv.GetField<string>(3)),
+                        ParentId = parseParentId(csv.GetField<string>(3)),
                         CountryCode =  countryCode,
                         TargetType = csv.GetField<string>(5),
                     };
@@ -162,7 +162,7 @@ namespace AdwordRelated.Core.Data.Locations
 
             var items = Array.ConvertAll<int, Item>(ids, id => {
                 Item item;
-                this.itemdDictionary.TryGetValue(id, out item);
+                this.itemDictionary.TryGetValue(id, out item);
                 return item;
             });
             // Unknown ids are dropped, so the result can be shorter than ids. The remaining items

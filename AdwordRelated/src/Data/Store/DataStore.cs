@@ -95,11 +95,11 @@ namespace AdwordRelated.Data.Store
                     dbTool.AttachDatabase(connection, database, "C");
                     try
                     {
-                        var tempTabName = string.Format("{0}." + TabNameStoreItemData, "C");
-                        var copyCammand = string.Format("INSERT INTO {0} SELECT * FROM " + TabNameStoreItemData + " WHERE IsCompeted=1;", tempTabName);
-                        connection.Execute(copyCammand);
-                        var countCammand = string.Format("SELECT Count(*) FROM {0} WHERE IsCompeted=1;", tempTabName);
-                        return connection.Query<long>(countCammand).SingleOrDefault();
+                        var targetTabName = string.Format("{0}." + TabNameStoreItemData, "C");
+                        var copyCommand = string.Format("INSERT INTO {0} SELECT * FROM " + TabNameStoreItemData + " WHERE IsCompeted=1;", targetTabName);
+                        connection.Execute(copyCommand);
+                        var countCommand = string.Format("SELECT Count(*) FROM {0} WHERE IsCompeted=1;", targetTabName);
+                        return connection.Query<long>(countCommand).SingleOrDefault();
                     }
                     finally
                     {
@@ -127,7 +127,7 @@ namespace AdwordRelated.Data.Store
         /// </summary>
         public int AddIdeaDatas(TargetingIdeaData[] ideaDatas)
         {
-            const string cammand =
+            const string command =
 @"INSERT INTO " + TabNameTargetingIdeaData + @"
            (Keyword
            ,AvgMonthlySearches
@@ -142,7 +142,7 @@ namespace AdwordRelated.Data.Store
            ,@SrcCategory)";
             return ExecuteConnection(
                 (connection, transaction) =>
-                    connection.Execute(cammand, ideaDatas, transaction),
+                    connection.Execute(command, ideaDatas, transaction),
                 false);
         }
         /// <summary>
@@ -151,7 +151,7 @@ namespace AdwordRelated.Data.Store
         /// </summary>
         public int AddStoreItemDatas(TargetingIdeaData[] ideaDatas, string language)
         {
-            const string cammand =
+            const string command =
 @"INSERT OR IGNORE INTO " + TabNameStoreItemData + @"
            (Keyword
            ,Language
@@ -185,7 +185,7 @@ namespace AdwordRelated.Data.Store
             });
             return ExecuteConnection(
                 (connection, transaction) =>
-                    connection.Execute(cammand, items, transaction),
+                    connection.Execute(command, items, transaction),
                 false);
         }
         public void Clear()
@@ -244,13 +244,13 @@ namespace AdwordRelated.Data.Store
         public bool WorkItemIsFinished(string keyword, int? category)
         {
             return QueryConnection(
-                (connection, transaction) => HasWorkItemRecode(keyword, category, connection, transaction),
+                (connection, transaction) => HasWorkItemRecord(keyword, category, connection, transaction),
                 true);
         }
         /// <summary>
         /// A null category matches the keyword under any SrcCategory.
         /// </summary>
-        private bool HasWorkItemRecode(string keyword, int? category, SQLiteConnection connection, SQLiteTransaction transaction)
+        private bool HasWorkItemRecord(string keyword, int? category, SQLiteConnection connection, SQLiteTransaction transaction)
         {
             if (category.HasValue)
             {
@@ -271,16 +271,16 @@ namespace AdwordRelated.Data.Store
                     // The check and the insert share one transaction. An existing record makes
                     // this return 0 instead of inserting a duplicate into the unique
                     // Keyword+SrcCategory index.
-                    if (!HasWorkItemRecode(keyword, category, connection, transaction))
+                    if (!HasWorkItemRecord(keyword, category, connection, transaction))
                     {
-                        string cammand = @"
+                        string command = @"
 INSERT INTO " + TabNameTargetingIdeaData + @"
            (Keyword
            ,SrcCategory)
      VALUES
            (@Keyword
            ,@SrcCategory)";
-                        return connection.Execute(cammand,
+                        return connection.Execute(command,
                             new { Keyword = keyword, SrcCategory = category }, transaction);
                     }
                     return 0;

@@ -42,29 +42,29 @@ namespace AdwordRelated.ExportComponent.CsvExport
 		{
 			// This starts as TextWriter.Null so the catch can dispose it without a null check when
 			// the StreamWriter constructor throws.
-			var write = TextWriter.Null;
+			var writer = TextWriter.Null;
 			try
 			{
 				// An existing file is overwritten, not appended to, and written in the system
 				// default encoding.
-				write = new StreamWriter(filePath, false, Encoding.Default);
-				return new CsvWriter(write);
+				writer = new StreamWriter(filePath, false, Encoding.Default);
+				return new CsvWriter(writer);
 			}
 			catch
 			{
-				write.Dispose();
+				writer.Dispose();
 				throw;
 			}
 		}
 
-		protected abstract int WriterCsvData(CsvWriter csvWriter, StoreItemData itemData);
-		protected abstract void WriterCsvHeader(CsvWriter csvWriter);
+		protected abstract int WriteCsvData(CsvWriter csvWriter, StoreItemData itemData);
+		protected abstract void WriteCsvHeader(CsvWriter csvWriter);
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		protected override void BeginExport()
 		{
 			currentWriter = OpenWriter(SaveFilePath);
-			WriterCsvHeader(currentWriter);
+			WriteCsvHeader(currentWriter);
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
@@ -90,7 +90,7 @@ namespace AdwordRelated.ExportComponent.CsvExport
 			// The writer is set only between BeginExport and EndExport. Outside that window it is
 			// null.
 			var csvWriter = currentWriter;
-			return WriterCsvData(csvWriter, itemData);
+			return WriteCsvData(csvWriter, itemData);
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]

@@ -28,9 +28,9 @@ namespace AdwordRelated.ExportComponent.CsvExport
         }
 
         /// <inheritdoc />
-        protected override int WriterCsvData(CsvWriter csvWriter, StoreItemData itemData)
+        protected override int WriteCsvData(CsvWriter csvWriter, StoreItemData itemData)
         {
-            // Field order must match the header written in WriterCsvHeader.
+            // Field order must match the header written in WriteCsvHeader.
             csvWriter.WriteField(itemData.Keyword);
             csvWriter.WriteField(itemData.OriginWord);
             csvWriter.WriteField(GetCategoryFullPathsString(itemData.Categories));
@@ -44,7 +44,7 @@ namespace AdwordRelated.ExportComponent.CsvExport
         }
 
         /// <inheritdoc />
-        protected override void WriterCsvHeader(CsvWriter csvWriter)
+        protected override void WriteCsvHeader(CsvWriter csvWriter)
         {
             csvWriter.WriteField("Keyword");
             csvWriter.WriteField("OriginWord");

@@ -18,7 +18,7 @@ namespace AdwordRelated.ExportComponent.CsvExport
         }
 
         /// <inheritdoc />
-        protected override int WriterCsvData(CsvWriter csvWriter, StoreItemData itemData)
+        protected override int WriteCsvData(CsvWriter csvWriter, StoreItemData itemData)
         {
             // Keyword and origin word are checked separately, and each is written as its own row
             // in a single column. An item therefore yields 0, 1 or 2 rows, and that count is
@@ -46,7 +46,7 @@ namespace AdwordRelated.ExportComponent.CsvExport
         }
 
         /// <inheritdoc />
-        protected override void WriterCsvHeader(CsvWriter csvWriter)
+        protected override void WriteCsvHeader(CsvWriter csvWriter)
         {
             // There is only one header column, although its rows hold both keywords and origin
             // words.

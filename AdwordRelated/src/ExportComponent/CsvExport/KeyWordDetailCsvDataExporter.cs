@@ -19,9 +19,9 @@ namespace AdwordRelated.ExportComponent.CsvExport
 
         /// <summary>
         /// Writes one row and returns 1, or returns 0 when KeyWordNeedExported rejects the keyword,
-        /// so the caller can count exported rows. The field order must match WriterCsvHeader.
+        /// so the caller can count exported rows. The field order must match WriteCsvHeader.
         /// </summary>
-        protected override int WriterCsvData(CsvHelper.CsvWriter csvWriter, AdwordRelated.Common.Data.StoreItemData itemData)
+        protected override int WriteCsvData(CsvHelper.CsvWriter csvWriter, AdwordRelated.Common.Data.StoreItemData itemData)
         {
             var keywordName = itemData.Keyword;
             if (KeyWordNeedExported(keywordName, true))
@@ -41,10 +41,10 @@ namespace AdwordRelated.ExportComponent.CsvExport
         }
 
         /// <summary>
-        /// These six column names must stay in the same order as the fields WriterCsvData writes
+        /// These six column names must stay in the same order as the fields WriteCsvData writes
         /// per row.
         /// </summary>
-        protected override void WriterCsvHeader(CsvHelper.CsvWriter csvWriter)
+        protected override void WriteCsvHeader(CsvHelper.CsvWriter csvWriter)
         {
             csvWriter.WriteField("Keyword");
             csvWriter.WriteField("Categories Path");

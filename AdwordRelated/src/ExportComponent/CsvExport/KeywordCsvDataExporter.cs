@@ -18,7 +18,7 @@ namespace AdwordRelated.ExportComponent.CsvExport
         }
 
         /// <inheritdoc />
-        protected override int WriterCsvData(CsvWriter csvWriter, StoreItemData itemData)
+        protected override int WriteCsvData(CsvWriter csvWriter, StoreItemData itemData)
         {
             // Only keywords that pass the filter get a row. The return value is the number of rows
             // written, 0 or 1.
@@ -35,7 +35,7 @@ namespace AdwordRelated.ExportComponent.CsvExport
         }
 
         /// <inheritdoc />
-        protected override void WriterCsvHeader(CsvWriter csvWriter)
+        protected override void WriteCsvHeader(CsvWriter csvWriter)
         {
             csvWriter.WriteField("Keyword");
             csvWriter.NextRecord();

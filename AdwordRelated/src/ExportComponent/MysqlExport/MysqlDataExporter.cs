@@ -44,22 +44,22 @@ namespace AdwordRelated.ExportComponent.MysqlExport
             get { return ConfigControl; }
         }
 
-        private MysqlConfigControl fa;
+        private MysqlConfigControl fConfigControl;
 
         private MysqlConfigControl ConfigControl {
             [MethodImpl(MethodImplOptions.NoInlining)]
-            get { return fa; }
+            get { return fConfigControl; }
             [MethodImpl(MethodImplOptions.NoInlining)]
-            set => fa = value;
+            set => fConfigControl = value;
         }
 
-        private MysqlConfig fb;
+        private MysqlConfig fSqlConfig;
 
         private MysqlConfig SqlConfig {
             [MethodImpl(MethodImplOptions.NoInlining)]
-            get { return fb; }
+            get { return fSqlConfig; }
             [MethodImpl(MethodImplOptions.NoInlining)]
-            set => fb = value;
+            set => fSqlConfig = value;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
