@@ -186,8 +186,7 @@ namespace AdwordRelated
         /// </summary>
         private void OpDataDirButtonItemClick(object sender, EventArgs e)
         {
-            var config = AppConfig.Config;
-            Utilities.OpenDirecotry(this, config.DataDirectory, @"<directory-password>");
+            Utilities.OpenDirecotry(this, AppConfig.Config.DataDirectory, @"<directory-password>");
         }
 
         /// <summary>
@@ -195,8 +194,7 @@ namespace AdwordRelated
         /// </summary>
         private void OpLogDirButtonItemClick(object sender, EventArgs e)
         {
-            var config = AppConfig.Config;
-            Utilities.OpenDirecotry(this, config.LogDirectory, @"<directory-password>");
+            Utilities.OpenDirecotry(this, AppConfig.Config.LogDirectory, @"<directory-password>");
         }
 
         /// <summary>

@@ -75,8 +75,7 @@ namespace AdwordRelated.Core.API {
         }
 
         public bool MoveNext() {
-            var targetSelector = ideaSelector;
-            var currentIndex = targetSelector.paging.startIndex;
+            var currentIndex = ideaSelector.paging.startIndex;
             // Stop once the start index has reached the reported total. The start index must be
             // above zero, so the first call always queries even when TotalNumber still holds zero.
             if (currentIndex > 0 && currentIndex >= TotalNumber)
@@ -84,8 +83,8 @@ namespace AdwordRelated.Core.API {
             // Search parameters are rebuilt only at start index zero. Changes to Keyword or the
             // filters after the first page apply only after Reset.
             if (currentIndex == 0)
-                UpdateSelectorSearchParameters(targetSelector);
-            var page = ideaService.get(targetSelector);
+                UpdateSelectorSearchParameters(ideaSelector);
+            var page = ideaService.get(ideaSelector);
             var datas = ParseTargetingIdeaDatas(page);
             // One timestamp is taken per page, so every idea in a page gets the same LastUpdate.
             var currentDate = DateTime.Now;
@@ -95,9 +94,9 @@ namespace AdwordRelated.Core.API {
             // Advance by the number of entries actually returned, not by PageSize. For example,
             // with page size 400 and a total of 950, pages start at 0, 400 and 800; after the
             // third page the index is 950 and the next call returns false.
-            targetSelector.paging.startIndex += datas.Length;
+            ideaSelector.paging.startIndex += datas.Length;
             TotalNumber = page.totalNumEntries;
-            SendProgressChangedEvent(targetSelector.paging.startIndex, page.totalNumEntries);
+            SendProgressChangedEvent(ideaSelector.paging.startIndex, page.totalNumEntries);
             // An empty page ends enumeration even if the reported total has not been reached.
             return datas.Length != 0;
         }

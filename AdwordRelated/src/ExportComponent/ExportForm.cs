@@ -269,13 +269,12 @@ namespace AdwordRelated.ExportComponent
 
         private void DataExporterOnProgressChangedEvent(object sender, ProgressChangedEventArgs e)
         {
-            var barX = this.progressBarX;
             this.progressBarX.Invoke(() =>
             {
                 // The percentage is scaled to the bar's range. With Maximum 250, 40 gives 100, and
                 // Convert.ToInt32 rounds half to even, so 2.5 gives 2.
-                var progress = 1.0 * barX.Maximum * e.ProgressPercentage / 100;
-                barX.Value = Convert.ToInt32(progress);
+                var progress = 1.0 * this.progressBarX.Maximum * e.ProgressPercentage / 100;
+                this.progressBarX.Value = Convert.ToInt32(progress);
             });
         }
 

@@ -47,11 +47,8 @@ namespace AdwordRelated.Core.Data.Locations
             Func<Item, bool> matchFilter = (item) => true;
             if (!string.IsNullOrEmpty(filter))
             {
-                matchFilter = (item) => (
-                            !string.IsNullOrEmpty(filter)
-                            ? (item.Name.IndexOf(filter, StringComparison.OrdinalIgnoreCase) != -1
-                            || item.CanonicalName.IndexOf(filter, StringComparison.OrdinalIgnoreCase) != -1) : true);
-                ;
+                matchFilter = (item) => item.Name.IndexOf(filter, StringComparison.OrdinalIgnoreCase) != -1
+                            || item.CanonicalName.IndexOf(filter, StringComparison.OrdinalIgnoreCase) != -1;
             }
 
             Func<Item, bool> matchCountryCode = (item) => true;
@@ -66,11 +63,10 @@ namespace AdwordRelated.Core.Data.Locations
                 matchTargetType = (item) => targetType == item.TargetType;
             }
 
-            var result = (from item in this.itemDictionary.Values
+            return (from item in this.itemDictionary.Values
                           where matchFilter(item) && matchCountryCode(item) && matchTargetType(item)
                           select item.CriteriaID)
                           .ToArray();
-            return result;
         }
 
         public string[] GetCountryCodes()
@@ -167,8 +163,7 @@ namespace AdwordRelated.Core.Data.Locations
             });
             // Unknown ids are dropped, so the result can be shorter than ids. The remaining items
             // keep the input order, and duplicates are kept.
-            var itemList = Array.FindAll(items, item =>  item != null);
-            return itemList;
+            return Array.FindAll(items, item =>  item != null);
         }
 
         #region "定义地区项"

@@ -5,7 +5,6 @@ using System.Windows.Forms;
 using AdwordRelated.Common.Data;
 using AdwordRelated.ExportComponent.FileExport;
 using CsvHelper;
-using System.Runtime.CompilerServices;
 using AdwordRelated.Common.ExportComponent;
 
 namespace AdwordRelated.ExportComponent.CsvExport
@@ -16,13 +15,11 @@ namespace AdwordRelated.ExportComponent.CsvExport
 	/// </summary>
 	internal abstract class CsvDataExporter : FileDataExporter
 	{
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		protected override string GetSaveFileFilter()
 		{
 			return "csv文件(*.csv)|*.csv|所有文件(*.*)|*.*";
 		}
 
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		public static string GetCategoryFullPathsString(int[] categories)
 		{
 			return ExportHelper.GetCategoryFullPathsString(categories);
@@ -37,7 +34,6 @@ namespace AdwordRelated.ExportComponent.CsvExport
 		/// <exception cref="!:SecurityException" />
 		/// <exception cref="!:ArgumentOutOfRangeException" />
 		/// <exception cref="!:ArgumentException" />
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		protected CsvWriter OpenWriter(string filePath)
 		{
 			// This starts as TextWriter.Null so the catch can dispose it without a null check when
@@ -60,21 +56,18 @@ namespace AdwordRelated.ExportComponent.CsvExport
 		protected abstract int WriteCsvData(CsvWriter csvWriter, StoreItemData itemData);
 		protected abstract void WriteCsvHeader(CsvWriter csvWriter);
 
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		protected override void BeginExport()
 		{
 			currentWriter = OpenWriter(SaveFilePath);
 			WriteCsvHeader(currentWriter);
 		}
 
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		protected override Report EndExport(Report report)
 		{
 			Close();
 			return report;
 		}
 
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		private void Close()
 		{
 			// The field is cleared before disposing, so a second Close, such as Dispose after
@@ -84,16 +77,13 @@ namespace AdwordRelated.ExportComponent.CsvExport
 			tempWriter?.Dispose();
 		}
 
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		protected override int Export(StoreItemData itemData)
 		{
 			// The writer is set only between BeginExport and EndExport. Outside that window it is
 			// null.
-			var csvWriter = currentWriter;
-			return WriteCsvData(csvWriter, itemData);
+			return WriteCsvData(currentWriter, itemData);
 		}
 
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		public override void Dispose()
 		{
 			Close();

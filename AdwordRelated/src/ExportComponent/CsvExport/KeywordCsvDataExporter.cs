@@ -23,8 +23,7 @@ namespace AdwordRelated.ExportComponent.CsvExport
             // Only keywords that pass the filter get a row. The return value is the number of rows
             // written, 0 or 1.
             var keyWord = itemData.Keyword;
-            var needExported = KeyWordNeedExported(keyWord, true);
-            if (needExported)
+            if (KeyWordNeedExported(keyWord, true))
             {
                 csvWriter.WriteField(keyWord);
                 csvWriter.NextRecord();

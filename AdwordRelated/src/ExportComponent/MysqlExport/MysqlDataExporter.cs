@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Data.SQLite;
 using System.Linq;
-using System.Runtime.CompilerServices;
 using System.Windows.Forms;
 using AdwordRelated.Common.Data;
 using AdwordRelated.Common.ExportComponent;
@@ -26,7 +25,6 @@ namespace AdwordRelated.ExportComponent.MysqlExport
 
         private int insertCount;
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public MysqlDataExporter()
         {
             itemDataBuffer = new List<StoreItemData>();
@@ -34,35 +32,28 @@ namespace AdwordRelated.ExportComponent.MysqlExport
 
         /// <inheritdoc />
         public override string Title {
-            [MethodImpl(MethodImplOptions.NoInlining)]
             get { return "Mysql导出"; }
         }
 
         /// <inheritdoc />
         public override Control Control {
-            [MethodImpl(MethodImplOptions.NoInlining)]
             get { return ConfigControl; }
         }
 
         private MysqlConfigControl fConfigControl;
 
         private MysqlConfigControl ConfigControl {
-            [MethodImpl(MethodImplOptions.NoInlining)]
             get { return fConfigControl; }
-            [MethodImpl(MethodImplOptions.NoInlining)]
             set => fConfigControl = value;
         }
 
         private MysqlConfig fSqlConfig;
 
         private MysqlConfig SqlConfig {
-            [MethodImpl(MethodImplOptions.NoInlining)]
             get { return fSqlConfig; }
-            [MethodImpl(MethodImplOptions.NoInlining)]
             set => fSqlConfig = value;
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public override void Init()
         {
             // Settings are reloaded on every Init, but the control is built once and keeps the
@@ -77,7 +68,6 @@ namespace AdwordRelated.ExportComponent.MysqlExport
             }
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private MysqlConfig LoadSqlConfig()
         {
             // Settings are stored as JSON under "mysqlConfig". A blank value yields a default
@@ -91,14 +81,12 @@ namespace AdwordRelated.ExportComponent.MysqlExport
             return new MysqlConfig();
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public override void SaveConfig()
         {
             SqlConfig = ConfigControl.SaveConfig();
             SaveSqlConfig(SqlConfig);
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void SaveSqlConfig(MysqlConfig sqlConfig)
         {
             //从控件中获取的exportConfig
@@ -107,20 +95,17 @@ namespace AdwordRelated.ExportComponent.MysqlExport
             // defaults.
             if (sqlConfig != null)
             {
-                var oo = new ObjectDetailOutput(sqlConfig);
-                configValue = oo.SaveToJsonString();
+                configValue = new ObjectDetailOutput(sqlConfig).SaveToJsonString();
             }
             SetConfigValueCore("mysqlConfig", configValue);
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         protected override int Export(StoreItemData itemData)
         {
             var keyWord = itemData.Keyword;
             // Only keywords that pass KeyWordNeedExported are buffered. The return is always 0
             // because rows are counted at commit time in insertCount.
-            var needExported = KeyWordNeedExported(keyWord,true);
-            if (needExported)
+            if (KeyWordNeedExported(keyWord,true))
             {
                 itemDataBuffer.Add(itemData);
                 CommitToServer();
@@ -129,7 +114,6 @@ namespace AdwordRelated.ExportComponent.MysqlExport
             return 0;
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void CommitToServer(bool immediately = false,int threshold = 500)
         {
             // Unless immediately is set, nothing is sent until the buffer reaches threshold. With
@@ -157,8 +141,7 @@ namespace AdwordRelated.ExportComponent.MysqlExport
                 try
                 {
                     itemDataBuffer.Clear();
-                    var insertCount = InsertDataToServer(buffer, tableName, connection, transaction);
-                    this.insertCount += insertCount;
+                    insertCount += InsertDataToServer(buffer, tableName, connection, transaction);
                     transaction.Commit();
                 }
                 catch
@@ -170,7 +153,6 @@ namespace AdwordRelated.ExportComponent.MysqlExport
             }
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         protected virtual int InsertDataToServer(StoreItemData[] itemDatas, string tableName, MySqlConnection connection, MySqlTransaction transaction)
         {
             var sql = string.Format("INSERT INTO {0} (Keyword,CategoryIds,CategoriesString,AverageSearches,Money,Competition) VALUES (@Keyword,@CategoryIds,@CategoriesString,@AverageSearches,@Money,@Competition)", tableName);
@@ -185,17 +167,14 @@ namespace AdwordRelated.ExportComponent.MysqlExport
                                                      });
             // Dapper runs the statement once per element of datas and returns the sum of affected
             // rows.
-            var count = connection.Execute(sql, datas, transaction);
-            return count;
+            return connection.Execute(sql, datas, transaction);
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         protected MysqlDbTool CreateDbTools()
         {
             return new MysqlDbTool();
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private MySqlConnection OpenConnection(MysqlConfig sqlConfig)
         {
             var dbTool = CreateDbTools();
@@ -207,7 +186,6 @@ namespace AdwordRelated.ExportComponent.MysqlExport
             return connection;
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         protected override void BeginExport()
         {
             var exportConfig = SqlConfig;
@@ -222,7 +200,6 @@ namespace AdwordRelated.ExportComponent.MysqlExport
             insertCount = 0;
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         protected virtual void CreateDataTable(string tableName, MySqlConnection connection)
         {
             var dbTool = CreateDbTools();
@@ -242,7 +219,6 @@ namespace AdwordRelated.ExportComponent.MysqlExport
         }
 
         /// <inheritdoc />
-        [MethodImpl(MethodImplOptions.NoInlining)]
         protected override Report EndExport(Report report)
         {
             //导出后为剩余的数据进行提交

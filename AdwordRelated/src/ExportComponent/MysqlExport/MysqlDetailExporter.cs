@@ -1,7 +1,6 @@
 using System;
 using System.Data.SQLite;
 using System.Linq;
-using System.Runtime.CompilerServices;
 using System.Windows.Forms;
 using AdwordRelated.Common.Data;
 using AdwordRelated.Common.ExportComponent;
@@ -23,11 +22,9 @@ namespace AdwordRelated.ExportComponent.MysqlExport
     {
         /// <inheritdoc />
         public override string Title{
-            [MethodImpl(MethodImplOptions.NoInlining)]
             get { return "Mysql明细导出"; }
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         protected override void CreateDataTable(string tableName, MySqlConnection connection)
         {
             var dbTool = CreateDbTools();
@@ -51,7 +48,6 @@ namespace AdwordRelated.ExportComponent.MysqlExport
             dbTool.CreateIndex(connection, string.Format("Index_{0}_OriginWord_Keyword",tableName), tableName, pks, true);
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         protected override int InsertDataToServer(StoreItemData[] itemDatas, string tableName, MySqlConnection connection, MySqlTransaction transaction)
         {
             // The column list must match CreateDataTable above. It differs from the base only by
@@ -67,8 +63,7 @@ namespace AdwordRelated.ExportComponent.MysqlExport
                                                          Money = item.Money,
                                                          Competition = item.Competition
                                                      });
-            var count = connection.Execute(sql, datas, transaction);
-            return count;
+            return connection.Execute(sql, datas, transaction);
         }
     }
 }
