@@ -7,12 +7,10 @@ using DevComponents.DotNetBar.Metro.ColorTables;
 using AdwordRelated.Data.Store;
 using X.CommLib.LightYear.About;
 using X.CommLib.LightYear.Shop123Login;
-using X.CommLib.LightYear.Logging.LogForm;
 using X.CommLib.LightYear;
 using X.CommLib.Ctrl.Forms;
 using X.CommLib.Logs;
 using X.CommLib.Net.AutoUpdate;
-using X.CommLib.Serialization;
 using X.CommLib.Threader;
 using SMcMaster;
 

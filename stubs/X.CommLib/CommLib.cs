@@ -128,11 +128,3 @@ namespace X.CommLib.Threader
         }
     }
 }
-
-namespace X.CommLib.Serialization
-{
-    /// <summary>Named by the program's using lines; JSON is in ObjectDetailOutput.</summary>
-    internal static class SerializationNamespace
-    {
-    }
-}

@@ -131,14 +131,6 @@ namespace X.CommLib.LightYear.Shop123Login
     }
 }
 
-namespace X.CommLib.LightYear.Logging.LogForm
-{
-    /// <summary>Named by the program's using lines.</summary>
-    internal static class LogFormNamespace
-    {
-    }
-}
-
 namespace X.CommLib.Net.AutoUpdate
 {
     using System.Windows.Forms;
