@@ -27,13 +27,13 @@ namespace AdwordRelated.ExportComponent.CsvExport
 
 		private CsvWriter currentWriter;
 
-		/// <exception cref="!:ObjectDisposedException" />
-		/// <exception cref="!:IOException" />
-		/// <exception cref="!:UnauthorizedAccessException" />
-		/// <exception cref="!:DirectoryNotFoundException" />
-		/// <exception cref="!:SecurityException" />
-		/// <exception cref="!:ArgumentOutOfRangeException" />
-		/// <exception cref="!:ArgumentException" />
+		/// <exception cref="ObjectDisposedException" />
+		/// <exception cref="IOException" />
+		/// <exception cref="UnauthorizedAccessException" />
+		/// <exception cref="DirectoryNotFoundException" />
+		/// <exception cref="System.Security.SecurityException" />
+		/// <exception cref="ArgumentOutOfRangeException" />
+		/// <exception cref="ArgumentException" />
 		protected CsvWriter OpenWriter(string filePath)
 		{
 			// This starts as TextWriter.Null so the catch can dispose it without a null check when
